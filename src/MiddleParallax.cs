@@ -25,7 +25,7 @@ public class MiddleParallax : MonoBehaviour {
 			Vector3 endPos = new Vector3 (transform.position.x, 0.85f * (moveToY - minScroll), transform.position.z);
 			Vector3 startPos = transform.position;
 			for (int i = 0; i < 40; i++) {
-				transform.position = Vector3.Lerp (startPos, endPos, i / 40.0f);
+				transform.position = Vector3.Lerp (startPos, endPos, (i + 1) / 40.0f);
 				yield return null;
 			}
 		}

@@ -65,6 +65,6 @@ public class JobTests {
 			Run (39);
 			ys += $" {layer.transform.position.y:F3}";
 		}
-		Assert.Equal (" 3.315 3.315 -0.746", ys);
+		Assert.Equal (" 3.400 3.400 -0.850", ys);
 	}
 }
